@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Dravotra.Reports.Commons.Models.Entities.KpiCarLoss
+{
+    /// <summary>
+    /// Adds no columns of its own but is mapped to its own table.
+    /// </summary>
+    [Table("CompositionDuParcs", Schema = "KpiCarLoss")]
+    public class CompositionDuParc : AbstractKpiCarLossEntityDetails
+    {
+        public CompositionDuParc() { }
+    }
+}

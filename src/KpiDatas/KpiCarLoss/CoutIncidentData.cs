@@ -1,0 +1,41 @@
+using Dravotra.Reports.Commons.Models.Entities.KpiCarLoss;
+using Dravotra.Reports.Commons.Models.Extensions;
+using Dravotra.Reports.Commons.Models.Filters.KpiCarLoss;
+
+namespace Dravotra.Reports.Commons.Models.KpiDatas.KpiCarLoss;
+
+public class CoutIncidentData : IKpiCarLossData, IKpiData<IKpiCarLossFilter>
+{
+    public const string ResponsableDescription = "Responsable";
+    public const string NonResponsableDescription = "Non resposable";
+
+    public List<CoutIncidentDataItem> Items { get; set; } = new List<CoutIncidentDataItem>();
+    public List<CoutIncidentDetailDataItem> DetailsItems { get; set; } = new List<CoutIncidentDetailDataItem>();
+
+    public CoutIncidentData()
+    {
+
+    }
+
+    public CoutIncidentData(IEnumerable<CoutIncident> coutIncidents, bool details)
+    {
+        // Summary rows come out ordered by the Responsable key, one per distinct value.
+        coutIncidents = coutIncidents.OrderBy(c => c.Responsable);
+        foreach (var group in coutIncidents.GroupBy(c => c.Responsable))
+        {
+            Items.Add(new CoutIncidentDataItem(group));
+        }
+
+        if (!details)
+        {
+            return;
+        }
+
+        // Detail rows are one per vehicle across all responsibility values, not split by
+        // Responsable as the summary rows are.
+        foreach (var incident in coutIncidents.GroupBy(c => c.VehiculeId))
+        {
+            DetailsItems.Add(new CoutIncidentDetailDataItem(incident));
+        }
+    }
+}
