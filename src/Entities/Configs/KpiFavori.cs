@@ -10,6 +10,7 @@ namespace Dravotra.Reports.Commons.Models.Entities.Configs
     [Table("KpiFavoris", Schema = "Configs")]
     public class KpiFavori : AbstractKpiEntity
     {
+        public string Name { get; set; }
         public string UtilisateurId { get; set; }
         /// <summary>
         /// Binds the navigation to the UtilisateurId column.

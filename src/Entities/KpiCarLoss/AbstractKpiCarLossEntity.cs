@@ -18,7 +18,7 @@ namespace Dravotra.Reports.Commons.Models.Entities.KpiCarLoss
         public DateTime Mois { get => _mois; set { _mois = DateTime.SpecifyKind(value, DateTimeKind.Utc); } }
         public string Motorisation { get; set; }
         public string Categorie { get; set; }
-        public string SnefLoueur { get; set; }
+        public string CalrivikLoueur { get; set; }
         public string VehiculeId { get; set; }
         public string ChauffeurId { get; set; }
         public string ServiceChauffeur { get; set; }
@@ -38,7 +38,7 @@ namespace Dravotra.Reports.Commons.Models.Entities.KpiCarLoss
             Mois = abstractKpiCarLossEntity.Mois;
             Motorisation = abstractKpiCarLossEntity.Motorisation;
             Categorie = abstractKpiCarLossEntity.Categorie;
-            SnefLoueur = abstractKpiCarLossEntity.SnefLoueur;
+            CalrivikLoueur = abstractKpiCarLossEntity.CalrivikLoueur;
             VehiculeId = abstractKpiCarLossEntity.VehiculeId;
             ChauffeurId = abstractKpiCarLossEntity.ChauffeurId;
             ServiceChauffeur = abstractKpiCarLossEntity.ServiceChauffeur;

@@ -15,10 +15,9 @@ public class ConsoMoyData : IKpiCarLossData, IKpiData<IKpiCarLossFilter>
 
     public ConsoMoyData(IEnumerable<ConsoMoy> entities, IEnumerable<ConsoMoy> entitiesLastYear, bool details)
     {
-        // The previous-year lookup is grouped from entities, not from entitiesLastYear, so a month
-        // matches only if the year before is inside the same input; e.g. March 2024 needs March
-        // 2023 rows in entities.
-        var consoMoysLastYears = entities
+        // The previous-year lookup is grouped from entitiesLastYear; e.g. March 2024 matches the
+        // March 2023 rows there.
+        var consoMoysLastYears = entitiesLastYear
             .GroupBy(e => e.Mois);
 
         // One summary row per month in date order; detail rows for a month follow its summary row.

@@ -39,3 +39,50 @@ public class CoutIncidentData : IKpiCarLossData, IKpiData<IKpiCarLossFilter>
         }
     }
 }
+
+public class CoutIncidentDetailDataItem : CoutIncidentDataItem
+{
+    public string Categorie { get; set; }
+
+    public string CalrivikLoueur { get; set; }
+
+    public string Marque { get; set; }
+
+    public string Modele { get; set; }
+
+    public string Immatriculation { get; set; }
+
+    /// <summary>
+    /// Vehicle fields come from the first incident of the group, all of which share one vehicle id.
+    /// </summary>
+    public CoutIncidentDetailDataItem(IEnumerable<CoutIncident> coutIncidents) : base(coutIncidents)
+    {
+        var coutIncident = coutIncidents.First();
+        Categorie = coutIncident.Categorie;
+        CalrivikLoueur = coutIncident.CalrivikLoueur;
+        Marque = coutIncident.Marque;
+        Modele = coutIncident.Modele;
+        Immatriculation = coutIncident.Immatriculation;
+    }
+
+    public CoutIncidentDetailDataItem()
+    {
+
+    }
+}
+
+public abstract class CoutIncidentBaseDataItem
+{
+    public string Responsabilite { get; set; }
+
+    protected CoutIncidentBaseDataItem(CoutIncident coutIncident)
+    {
+        // The label the summary rows are grouped by.
+        Responsabilite = coutIncident.Responsable ? CoutIncidentData.ResponsableDescription : CoutIncidentData.NonResponsableDescription;
+    }
+
+    protected CoutIncidentBaseDataItem()
+    {
+
+    }
+}
