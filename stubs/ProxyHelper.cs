@@ -34,7 +34,8 @@ public static class ProxyHelper
 
         public void Intercept(IInvocation invocation)
         {
-            var name = invocation.Method.Name.Substring("get_".Length);
+            // Property accessors are named get_X and set_X: both prefixes are four characters.
+            var name = invocation.Method.Name.Substring(4);
             if (invocation.Method.Name.StartsWith("set_"))
             {
                 Values[name] = invocation.Arguments[0];
