@@ -1,3 +1,4 @@
+using Dravotra.Reports.Commons.Models.Entities.KpiAchatEvaluation;
 using Dravotra.Reports.Commons.Models.Filters.KpiAchatEvaluation;
 using Dravotra.Reports.Commons.Models.Filters.KpiCarLoss;
 using Dravotra.Reports.Commons.Models.KpiDatas;
@@ -39,5 +40,19 @@ public class FilterTests
         Assert.Equal(new[] { ENoteCritiqueAchat.SECURITE, ENoteCritiqueAchat.ENVIRONNEMENT }, filter.NotesCritique);
         Assert.Null(filter.Evaluateurs);
         Assert.Equal(typeof(IKpiAchatEvaluationFilter), IKpiData<IKpiAchatEvaluationFilter>.GetFilterType());
+    }
+
+    private class Evaluation : AbstractKpiAchatEvaluationEntity
+    {
+        public Evaluation() { }
+        public Evaluation(AbstractKpiAchatEvaluationEntity entity) : base(entity) { }
+    }
+
+    [Fact]
+    public void AchatEvaluationCopyKeepsTheEvaluator()
+    {
+        var copy = new Evaluation(new Evaluation { Id = "E1", Evaluateur = "Martin", EvaluateurId = "U7", NoteGlobale = 4 });
+
+        Assert.Equal(("E1", "Martin", "U7", 4.0), (copy.Id, copy.Evaluateur, copy.EvaluateurId, copy.NoteGlobale));
     }
 }

@@ -40,6 +40,7 @@ namespace Dravotra.Reports.Commons.Models.Entities.KpiAchatEvaluation
             FournisseurConcerne = entity.FournisseurConcerne;
             TypeFounisseur = entity.TypeFounisseur;
             Evaluateur = entity.Evaluateur;
+            EvaluateurId = entity.EvaluateurId;
             NoteGlobale = entity.NoteGlobale;
             NotePratiqueCommerciales = entity.NotePratiqueCommerciales;
             NoteSecurite = entity.NoteSecurite;
