@@ -44,14 +44,13 @@ public class FilterTests
 
     private class Evaluation : AbstractKpiAchatEvaluationEntity
     {
-        public Evaluation() { }
         public Evaluation(AbstractKpiAchatEvaluationEntity entity) : base(entity) { }
     }
 
     [Fact]
     public void AchatEvaluationCopyKeepsTheEvaluator()
     {
-        var copy = new Evaluation(new Evaluation { Id = "E1", Evaluateur = "Martin", EvaluateurId = "U7", NoteGlobale = 4 });
+        var copy = new Evaluation(new GlobalAchatEvaluation { Id = "E1", Evaluateur = "Martin", EvaluateurId = "U7", NoteGlobale = 4 });
 
         Assert.Equal(("E1", "Martin", "U7", 4.0), (copy.Id, copy.Evaluateur, copy.EvaluateurId, copy.NoteGlobale));
     }
