@@ -15,9 +15,7 @@ public interface IKpiData<TFilter> where TFilter : IKpiFilter
     /// </summary>
     public static IKpiFilter DeserializeFilter(string filterJson)
     {
-        var filter = ProxyHelper.JsonDeserializeAsInterfaceProxy<TFilter>(filterJson);
-        IKpiFilter kpiFilter = (IKpiFilter)filter;
-        return kpiFilter;
+        return ProxyHelper.JsonDeserializeAsInterfaceProxy<TFilter>(filterJson);
     }
 
     /// <summary>
