@@ -47,7 +47,7 @@ public static class CommonsConfig
         var oidcFileContent = File.ReadAllText(_pathOidcConfig);
         // A file holding the literal null deserializes to null despite the null-forgiving
         // operator.
-        var c = JsonConvert.DeserializeObject<OidcConfig>(oidcFileContent)!;
+        var oidcConfig = JsonConvert.DeserializeObject<OidcConfig>(oidcFileContent)!;
 
         // Lire la base urls des modules depuis le fichier
 
@@ -55,7 +55,7 @@ public static class CommonsConfig
             throw new FileNotFoundException(_pathUrlApiReports);
         var urlApiReportsFileContent = File.ReadAllText(_pathUrlApiReports);
         // Keys must parse as EDravotraTool names or values, or deserialization throws.
-        var d = JsonConvert.DeserializeObject<Dictionary<EDravotraTool, IEnumerable<string>>>(urlApiReportsFileContent)!;
+        var urlApiReports = JsonConvert.DeserializeObject<Dictionary<EDravotraTool, IEnumerable<string>>>(urlApiReportsFileContent)!;
 
         // Lire les variables d'environnement pour les paramètres supplémentaires
 
@@ -83,11 +83,11 @@ public static class CommonsConfig
 
         // Mapper les valeurs dans l'objet de configuration partagé
 
-        LoadedConfig.OidcConfig = c;
+        LoadedConfig.OidcConfig = oidcConfig;
         LoadedConfig.CommonUrl = commonUrl;
         LoadedConfig.BaseUrl = baseUrl;
         LoadedConfig.ApiDravotraUserToken = apiDravotraUserToken;
-        LoadedConfig.UrlApiReports = d;
+        LoadedConfig.UrlApiReports = urlApiReports;
         LoadedConfig.MoisGlissants = moisGlissants;
         LoadedConfig.ForceLaunchOnStart = forceLaunchOnStart;
         LoadedConfig.RepeatDays = repeatDays;
