@@ -33,9 +33,9 @@ public class CoutIncidentData : IKpiCarLossData, IKpiData<IKpiCarLossFilter>
 
         // Detail rows are one per vehicle across all responsibility values, not split by
         // Responsable as the summary rows are.
-        foreach (var incident in coutIncidents.GroupBy(c => c.VehiculeId))
+        foreach (var vehicule in coutIncidents.GroupBy(c => c.VehiculeId))
         {
-            DetailsItems.Add(new CoutIncidentDetailDataItem(incident));
+            DetailsItems.Add(new CoutIncidentDetailDataItem(vehicule));
         }
     }
 }
